@@ -156,8 +156,10 @@ namespace Example
                 return $"no object {id} in this scene";
             var wrapper = Collection.Get(number);
             var property = Flags.Contains(flag) ? wrapper.GetType().GetProperty(flag) : null;
-            if (property == null || !bool.TryParse(value, out var on))
-                return $"no flag {flag} {value} on {id} {Objects[number].Name}";
+            if (property == null)
+                return $"no flag {flag} on {id} {Objects[number].Name}";
+            if (!bool.TryParse(value, out var on))
+                return $"not true or false: {value}";
             property.SetValue(wrapper, on);
             return null;
         }

@@ -20,3 +20,15 @@ public class NavigationTests
         Assert.IsType<LogicOfScene29>(host.Logic);
     }
 }
+
+public class HostCommandTests
+{
+    [Fact]
+    public void AnUnknownCommandOrIdSaysSoInOneLineAndTheProgramGoesOn()
+    {
+        var host = new Host();
+        Assert.Equal(new[] { "unknown command: fly 12" }, host.Run("fly 12"));
+        Assert.Equal(new[] { "no object 16 in this scene" }, host.Run("use 16"));
+        Assert.Contains("scene: LogicOfScene33 (ff637fba-8f20-4153-a646-ac3fcb349fd6)", host.Run("use 12"));
+    }
+}
