@@ -53,7 +53,6 @@ namespace Example
 
         static readonly string[] Flags = { "IsObjectEnabled", "IsObjectActive", "GrabEnabled", "UseEnabled", "TouchEnabled" };
 
-        readonly Dictionary<int, GameObject> objects = new Dictionary<int, GameObject>();
         Dictionary<string, string> baseline;
 
         public Host()
@@ -105,7 +104,6 @@ namespace Example
         {
             var (logic, ids) = Scenes[guid];
             Collection.Clear();
-            objects.Clear();
             foreach (var id in ids)
             {
                 var gameObject = new GameObject();
@@ -115,20 +113,22 @@ namespace Example
                 gameObject.AddComponent<VisualizationBehaviour>();
                 gameObject.AddComponent<RotateBehaviour>();
                 gameObject.AddComponent<MotionBehaviour>();
-                objects[id] = gameObject;
                 Collection.Add(id, (Wrapper)Activator.CreateInstance(Objects[id].Wrapper, gameObject));
             }
-            baseline = Snapshot();
             SceneGuid = guid;
+            baseline = Snapshot();
             Logic = (SceneLogic)Activator.CreateInstance(logic);
             Logic.Initialize();
         }
 
+        // The loaded scene's object that a command names, or null.
+        static Wrapper Find(string id, out int number) => int.TryParse(id, out number) ? Collection.Get(number) : null;
+
         string Interact(string verb, string id)
         {
-            if (!int.TryParse(id, out var number) || !objects.ContainsKey(number))
+            var wrapper = Find(id, out _);
+            if (wrapper == null)
                 return $"no object {id} in this scene";
-            var wrapper = Collection.Get(number);
             var interaction = wrapper.GetBehaviour<InteractionBehaviour>();
             if (verb == "use")
                 interaction.Use(Hand, wrapper);
@@ -152,9 +152,9 @@ namespace Example
         // Sets one of the five flags through the object's own wrapper.
         string Set(string id, string flag, string value)
         {
-            if (!int.TryParse(id, out var number) || !objects.ContainsKey(number))
+            var wrapper = Find(id, out var number);
+            if (wrapper == null)
                 return $"no object {id} in this scene";
-            var wrapper = Collection.Get(number);
             var property = Flags.Contains(flag) ? wrapper.GetType().GetProperty(flag) : null;
             if (property == null)
                 return $"no flag {flag} on {id} {Objects[number].Name}";
@@ -176,8 +176,9 @@ namespace Example
                 var text = string.Join(" | ", panel.Text.Split('\n', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries));
                 state["panel text"] = text.Length == 0 ? "(blank)" : text;
             }
-            foreach (var (id, gameObject) in objects)
+            foreach (var id in Scenes[SceneGuid].Ids)
             {
+                var gameObject = Collection.Get(id).GetBehaviour<Transform>().gameObject;
                 var name = $"{id} {Objects[id].Name}";
                 var color = gameObject.GetComponent<VisualizationBehaviour>().Color;
                 state[$"{name} position"] = Format(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z);
