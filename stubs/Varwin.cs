@@ -29,7 +29,6 @@ namespace Varwin
     public class Wrapper
     {
         protected Varwin.Public.VarwinObjectDescriptor VarwinObjectDescriptor;
-        protected Varwin.Public.VarwinObject VarwinObject_0;
         protected Varwin.Public.VarwinObject VarwinObject;
         readonly GameObject gameObject;
 

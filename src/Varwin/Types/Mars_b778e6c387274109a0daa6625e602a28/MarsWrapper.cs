@@ -8,37 +8,37 @@ namespace Varwin.Types.Mars_b778e6c387274109a0daa6625e602a28
             : base(gameObject)
         {
             VarwinObjectDescriptor = gameObject.GetComponent<Varwin.Public.VarwinObjectDescriptor>();
-            VarwinObject_0 = VarwinObjectDescriptor.GetComponentInChildren<Varwin.Public.VarwinObject>(true);
+            VarwinObject = VarwinObjectDescriptor.GetComponentInChildren<Varwin.Public.VarwinObject>(true);
         }
         
         public bool IsObjectEnabled
         {
-            get => VarwinObject_0.IsObjectEnabled;
-            set => VarwinObject_0.IsObjectEnabled = value;
+            get => VarwinObject.IsObjectEnabled;
+            set => VarwinObject.IsObjectEnabled = value;
         }
         
         public bool IsObjectActive
         {
-            get => VarwinObject_0.IsObjectActive;
-            set => VarwinObject_0.IsObjectActive = value;
+            get => VarwinObject.IsObjectActive;
+            set => VarwinObject.IsObjectActive = value;
         }
         
         public bool GrabEnabled
         {
-            get => VarwinObject_0.GrabEnabled;
-            set => VarwinObject_0.GrabEnabled = value;
+            get => VarwinObject.GrabEnabled;
+            set => VarwinObject.GrabEnabled = value;
         }
         
         public bool UseEnabled
         {
-            get => VarwinObject_0.UseEnabled;
-            set => VarwinObject_0.UseEnabled = value;
+            get => VarwinObject.UseEnabled;
+            set => VarwinObject.UseEnabled = value;
 		}
         
         public bool TouchEnabled
         {
-            get => VarwinObject_0.TouchEnabled;
-            set => VarwinObject_0.TouchEnabled = value;
+            get => VarwinObject.TouchEnabled;
+            set => VarwinObject.TouchEnabled = value;
         }
 	}
 }

@@ -8,7 +8,7 @@ namespace Varwin.Types.Venus_e80cf4d5b5d44286be95f3cee67755c0
         public VenusWrapper(GameObject gameObject) : base(gameObject)
         {
             VarwinObjectDescriptor = gameObject.GetComponent<Varwin.Public.VarwinObjectDescriptor>();
-            VarwinObject_0 = VarwinObjectDescriptor.GetComponentInChildren<Varwin.Public.VarwinObject>(true);
+            VarwinObject = VarwinObjectDescriptor.GetComponentInChildren<Varwin.Public.VarwinObject>(true);
         }
 
         /// <summary>
@@ -17,8 +17,8 @@ namespace Varwin.Types.Venus_e80cf4d5b5d44286be95f3cee67755c0
         /// </summary>
         public bool IsObjectEnabled
         {
-            get => VarwinObject_0.IsObjectEnabled;
-            set => VarwinObject_0.IsObjectEnabled = value;
+            get => VarwinObject.IsObjectEnabled;
+            set => VarwinObject.IsObjectEnabled = value;
         }
 
         /// <summary>
@@ -27,8 +27,8 @@ namespace Varwin.Types.Venus_e80cf4d5b5d44286be95f3cee67755c0
         /// </summary>
         public bool IsObjectActive
         {
-            get => VarwinObject_0.IsObjectActive;
-            set => VarwinObject_0.IsObjectActive = value;
+            get => VarwinObject.IsObjectActive;
+            set => VarwinObject.IsObjectActive = value;
         }
 
         /// <summary>
@@ -37,8 +37,8 @@ namespace Varwin.Types.Venus_e80cf4d5b5d44286be95f3cee67755c0
         /// </summary>
         public bool GrabEnabled
         {
-            get => VarwinObject_0.GrabEnabled;
-            set => VarwinObject_0.GrabEnabled = value;
+            get => VarwinObject.GrabEnabled;
+            set => VarwinObject.GrabEnabled = value;
         }
 
         /// <summary>
@@ -47,8 +47,8 @@ namespace Varwin.Types.Venus_e80cf4d5b5d44286be95f3cee67755c0
         /// </summary>
         public bool UseEnabled
         {
-            get => VarwinObject_0.UseEnabled;
-            set => VarwinObject_0.UseEnabled = value;
+            get => VarwinObject.UseEnabled;
+            set => VarwinObject.UseEnabled = value;
         }
 
         /// <summary>
@@ -57,8 +57,8 @@ namespace Varwin.Types.Venus_e80cf4d5b5d44286be95f3cee67755c0
         /// </summary>
         public bool TouchEnabled
         {
-            get => VarwinObject_0.TouchEnabled;
-            set => VarwinObject_0.TouchEnabled = value;
+            get => VarwinObject.TouchEnabled;
+            set => VarwinObject.TouchEnabled = value;
         }
 
     }
