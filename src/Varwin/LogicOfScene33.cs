@@ -70,9 +70,9 @@ namespace  Varwin
 		Spisok_planet.ValueChanged += OnValueChanged__Spisok_planet;
 		Spisok_tekstov.ValueChanged += OnValueChanged__Spisok_tekstov;
 		vector.ValueChanged += OnValueChanged__vector;
-			StartCoroutine(routine: Global01());
-			StartCoroutine(routine: Global02());
-			StartCoroutine(routine: Global03());
+			StartCoroutine(routine: TurnOffGravity());
+			StartCoroutine(routine: InitializeVariables());
+			StartCoroutine(routine: UpdateInfoPanel());
         }
 
         protected override void Events()
@@ -95,7 +95,7 @@ namespace  Varwin
             BlocklyLogger.ExitScope(logger);
         }
 
-        private IEnumerator Global01()
+        private IEnumerator TurnOffGravity()
         {
             IBlocklyLogger logger = BlocklyLogger.EnterScope(guid: "!4NLA2m[KDUy[U9]6W*q");
             logger.Log(message: "F?z3S)$%v7`iwlUp3_JL");
@@ -105,7 +105,7 @@ namespace  Varwin
             yield return null;
         }
 
-        private IEnumerator Global02()
+        private IEnumerator InitializeVariables()
         {
             IBlocklyLogger logger = BlocklyLogger.EnterScope(guid: "`H$7U8~~@Dca:vnXVF24");
             logger.Log(message: "OlMG#x/FoRdb+#vW|S?;");
@@ -142,7 +142,7 @@ namespace  Varwin
             yield return null;
         }
 
-        private IEnumerator Global03()
+        private IEnumerator UpdateInfoPanel()
         {
             IBlocklyLogger logger = BlocklyLogger.EnterScope(guid: "!w6W#a:p:_nWl2Htzk5E");
             logger.Log(message: "mz37-#!BhK7p`OA-jsIL");
