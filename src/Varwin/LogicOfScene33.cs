@@ -149,85 +149,85 @@ namespace  Varwin
             while (true)
             {
                 logger.Log(message: ")@Mtn@/hFv$WU.OOq/b3");
-                ((dynamic)Collection.Get(id: 18).GetBehaviour<RotateBehaviour>()).SetRotation(DynamicCast.ConvertToVector3(VMath.Subtraction(360, ((dynamic)Collection.Get(id: 2)).HeadRotation.x), VMath.Sum(180, ((dynamic)Collection.Get(id: 2)).HeadRotation.y), ((dynamic)Collection.Get(id: 2)).HeadRotation.z));
+                Collection.Get(id: 18).GetBehaviour<RotateBehaviour>().SetRotation(DynamicCast.ConvertToVector3(VMath.Subtraction(360, ((dynamic)Collection.Get(id: 2)).HeadRotation.x), VMath.Sum(180, ((dynamic)Collection.Get(id: 2)).HeadRotation.y), ((dynamic)Collection.Get(id: 2)).HeadRotation.z));
                 logger.Log(message: "0MEL?2bn=#E#`$YuF-1(");
                 ((dynamic)Collection.Get(id: 18)).SetTextBlockly(VList.GetItem(Spisok_tekstov.Value, (VMath.Sum(Nomer.Value, 1) - 1), false));
                 logger.Log(message: "0Ty|M%JGUbG8!~{wTU-Y");
                 vector.Value = DynamicCast.ConvertToVector3(VMath.Multiply(VMath.Cos(((dynamic)Collection.Get(id: 2)).HeadRotation.x), VMath.Sin(((dynamic)Collection.Get(id: 2)).HeadRotation.y)), VMath.Multiply(VMath.Sin(((dynamic)Collection.Get(id: 2)).HeadRotation.x), -1), VMath.Multiply(VMath.Cos(((dynamic)Collection.Get(id: 2)).HeadRotation.x), VMath.Cos(((dynamic)Collection.Get(id: 2)).HeadRotation.y)));
                 logger.Log(message: "G5{SKx0{7_$g+qTkaSsS");
-                ((dynamic)Collection.Get(id: 18).GetBehaviour<MotionBehaviour>()).SetPosition((((dynamic)Collection.Get(id: 2)).HeadPosition + (vector.Value * 0.36f)));
+                Collection.Get(id: 18).GetBehaviour<MotionBehaviour>().SetPosition(((dynamic)Collection.Get(id: 2)).HeadPosition + vector.Value * 0.36f);
                 logger.Log(message: "/90{45),:GI/PBC*NnM|");
-                if ((VCompare.NotEmpty(((dynamic)Collection.Get(id: 3).GetBehaviour<InteractionBehaviour>()).IsTouching())))
+                if (VCompare.NotEmpty(Collection.Get(id: 3).GetBehaviour<InteractionBehaviour>().IsTouching()))
                 {
                     logger.Log(message: "t.}@lK-lH?D!Zr.QfN)m");
                     Nomer.Value = 0;
                 }
                 else
                 {
-                    if ((VCompare.NotEmpty(((dynamic)Collection.Get(id: 4).GetBehaviour<InteractionBehaviour>()).IsTouching())))
+                    if (VCompare.NotEmpty(Collection.Get(id: 4).GetBehaviour<InteractionBehaviour>().IsTouching()))
                     {
                         logger.Log(message: "cI[r8Si`2*adXHz?W`R|");
                         Nomer.Value = 1;
                     }
                     else
                     {
-                        if ((VCompare.NotEmpty(((dynamic)Collection.Get(id: 5).GetBehaviour<InteractionBehaviour>()).IsTouching())))
+                        if (VCompare.NotEmpty(Collection.Get(id: 5).GetBehaviour<InteractionBehaviour>().IsTouching()))
                         {
                             logger.Log(message: "RTMI/:[DpC]5Xb5KCrx}");
                             Nomer.Value = 2;
                         }
                         else
                         {
-                            if ((VCompare.NotEmpty(((dynamic)Collection.Get(id: 6).GetBehaviour<InteractionBehaviour>()).IsTouching())))
+                            if (VCompare.NotEmpty(Collection.Get(id: 6).GetBehaviour<InteractionBehaviour>().IsTouching()))
                             {
                                 logger.Log(message: "s0%cLZ`G|v{]9B$-0.he");
                                 Nomer.Value = 3;
                             }
                             else
                             {
-                                if ((VCompare.NotEmpty(((dynamic)Collection.Get(id: 10).GetBehaviour<InteractionBehaviour>()).IsTouching())))
+                                if (VCompare.NotEmpty(Collection.Get(id: 10).GetBehaviour<InteractionBehaviour>().IsTouching()))
                                 {
                                     logger.Log(message: "Ww~+]u`t59uK5m=cW^Jc");
                                     Nomer.Value = 4;
                                 }
                                 else
                                 {
-                                    if ((VCompare.NotEmpty(((dynamic)Collection.Get(id: 7).GetBehaviour<InteractionBehaviour>()).IsTouching())))
+                                    if (VCompare.NotEmpty(Collection.Get(id: 7).GetBehaviour<InteractionBehaviour>().IsTouching()))
                                     {
                                         logger.Log(message: "i-Ecz!?ZRw`ahfYQ9~[n");
                                         Nomer.Value = 5;
                                     }
                                     else
                                     {
-                                        if ((VCompare.NotEmpty(((dynamic)Collection.Get(id: 8).GetBehaviour<InteractionBehaviour>()).IsTouching())))
+                                        if (VCompare.NotEmpty(Collection.Get(id: 8).GetBehaviour<InteractionBehaviour>().IsTouching()))
                                         {
                                             logger.Log(message: "AweuZH!P!,mTgi_]]0$2");
                                             Nomer.Value = 6;
                                         }
                                         else
                                         {
-                                            if ((VCompare.NotEmpty(((dynamic)Collection.Get(id: 17).GetBehaviour<InteractionBehaviour>()).IsTouching())))
+                                            if (VCompare.NotEmpty(Collection.Get(id: 17).GetBehaviour<InteractionBehaviour>().IsTouching()))
                                             {
                                                 logger.Log(message: "WQS{6rWPZMq.bJ:7fI^H");
                                                 Nomer.Value = 7;
                                             }
                                             else
                                             {
-                                                if ((VCompare.NotEmpty(((dynamic)Collection.Get(id: 9).GetBehaviour<InteractionBehaviour>()).IsTouching())))
+                                                if (VCompare.NotEmpty(Collection.Get(id: 9).GetBehaviour<InteractionBehaviour>().IsTouching()))
                                                 {
                                                     logger.Log(message: "A:9`^2*E+Qcra/sGBI{D");
                                                     Nomer.Value = 8;
                                                 }
                                                 else
                                                 {
-                                                    if ((VCompare.NotEmpty(((dynamic)Collection.Get(id: 11).GetBehaviour<InteractionBehaviour>()).IsTouching())))
+                                                    if (VCompare.NotEmpty(Collection.Get(id: 11).GetBehaviour<InteractionBehaviour>().IsTouching()))
                                                     {
                                                         logger.Log(message: "g#WoqXV){zcBJ4#118{~");
                                                         Nomer.Value = 9;
                                                     }
                                                     else
                                                     {
-                                                        if ((VCompare.NotEmpty(((dynamic)Collection.Get(id: 5).GetBehaviour<InteractionBehaviour>()).IsTouching())))
+                                                        if (VCompare.NotEmpty(Collection.Get(id: 5).GetBehaviour<InteractionBehaviour>().IsTouching()))
                                                         {
                                                             logger.Log(message: "lix5w.kNbJ7)1QM7qe:h");
                                                             Nomer.Value = 10;
